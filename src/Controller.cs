@@ -1,0 +1,34 @@
+using System;
+
+[Serializable]
+public class Controller : UnityEngine.MonoBehaviour
+{
+	public Controller()
+	{
+	}
+
+	/// <summary>
+	/// Sets x, y and z each to sin(time)/20, so the object swings along the diagonal between -0.05
+	/// and 0.05 around the world origin, not its placed position. At time 1.57 all three are about
+	/// 0.05.
+	/// </summary>
+	public virtual void Update()
+	{
+		float timeschecky = (float) (((UnityEngine.Mathf.Sin((UnityEngine.Time.time * 1))) / 20));
+		UnityEngine.Vector3 position = transform.position;
+		position.x = timeschecky;
+		transform.position = position;
+		timeschecky = (float) (((UnityEngine.Mathf.Sin((UnityEngine.Time.time * 1))) / 20));
+		position = transform.position;
+		position.y = timeschecky;
+		transform.position = position;
+		timeschecky = (float) (((UnityEngine.Mathf.Sin((UnityEngine.Time.time * 1))) / 20));
+		position = transform.position;
+		position.z = timeschecky;
+		transform.position = position;
+	}
+
+	public virtual void Main()
+	{
+	}
+}
