@@ -14,17 +14,17 @@ public class Controller : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		float timeschecky = (float) (((UnityEngine.Mathf.Sin((UnityEngine.Time.time * 1))) / 20));
+		float swing = UnityEngine.Mathf.Sin(UnityEngine.Time.time * 1) / 20;
 		UnityEngine.Vector3 position = transform.position;
-		position.x = timeschecky;
+		position.x = swing;
 		transform.position = position;
-		timeschecky = (float) (((UnityEngine.Mathf.Sin((UnityEngine.Time.time * 1))) / 20));
+		swing = UnityEngine.Mathf.Sin(UnityEngine.Time.time * 1) / 20;
 		position = transform.position;
-		position.y = timeschecky;
+		position.y = swing;
 		transform.position = position;
-		timeschecky = (float) (((UnityEngine.Mathf.Sin((UnityEngine.Time.time * 1))) / 20));
+		swing = UnityEngine.Mathf.Sin(UnityEngine.Time.time * 1) / 20;
 		position = transform.position;
-		position.z = timeschecky;
+		position.z = swing;
 		transform.position = position;
 	}
 
