@@ -1,7 +1,8 @@
 using System;
+using UnityEngine;
 
 [Serializable]
-public class Controller : UnityEngine.MonoBehaviour
+public class Controller : MonoBehaviour
 {
 	public Controller()
 	{
@@ -14,15 +15,15 @@ public class Controller : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		float swing = UnityEngine.Mathf.Sin(UnityEngine.Time.time * 1) / 20;
-		UnityEngine.Vector3 position = transform.position;
+		float swing = Mathf.Sin(Time.time * 1) / 20;
+		Vector3 position = transform.position;
 		position.x = swing;
 		transform.position = position;
-		swing = UnityEngine.Mathf.Sin(UnityEngine.Time.time * 1) / 20;
+		swing = Mathf.Sin(Time.time * 1) / 20;
 		position = transform.position;
 		position.y = swing;
 		transform.position = position;
-		swing = UnityEngine.Mathf.Sin(UnityEngine.Time.time * 1) / 20;
+		swing = Mathf.Sin(Time.time * 1) / 20;
 		position = transform.position;
 		position.z = swing;
 		transform.position = position;

@@ -52,7 +52,7 @@ public class Message : MonoBehaviour
 	{
 		// Requires a scene object named Messenger with a Text component, and overlapping prints
 		// interleave in its text.
-		GameObject messager = UnityEngine.GameObject.Find("Messenger");
+		GameObject messager = GameObject.Find("Messenger");
 		Text txt = (messager.GetComponent(typeof(Text)) as Text);
 		txt.text = string.Empty;
 		string str = message.ToString();
